@@ -10,6 +10,7 @@ public class classManager : MonoBehaviour
 	void Start ()
 	{
 		gm = GameObject.Find("GameManager").GetComponent<gameManager>();
+		LoadLocalText();
 	}
 	
 	// Update is called once per frame

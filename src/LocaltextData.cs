@@ -1,0 +1,4 @@
+public class LocaltextData{
+	public string id;
+	public string[] text;
+}

@@ -1,0 +1,3 @@
+public class PlayData{
+	public System.DateTime datetime;
+}

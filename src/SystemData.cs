@@ -1,0 +1,5 @@
+public class SystemData{
+	public string version;
+	public bool mutebgm;
+	public bool mutese;
+}
