@@ -37,8 +37,7 @@ namespace UnityEngine
 		static void Call(MonoBehaviour c, string message)
 		{
 			MethodInfo method = c.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			try { method?.Invoke(c, null); }
-			catch (TargetInvocationException e) { throw e.InnerException; }
+			method?.Invoke(c, BindingFlags.DoNotWrapExceptions, null, null, null);
 		}
 	}
 
