@@ -1,5 +1,5 @@
 // Does the engine's part in place of a scene: builds its objects, sets their serialized fields,
-// runs the frames and prints what each job gives back.
+// runs the frames and prints what each script gives back.
 using System;
 using UnityEngine;
 
